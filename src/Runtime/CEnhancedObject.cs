@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Reflection;
+namespace Dbasic.EnhancedControls
+{
+	/// <summary>
+	/// A control that runs subs for its events.
+	/// </summary>
+	public interface IEnhancedControl
+	{
+		void AddRunTimeEvent(string eventName,string subName);
+	}
+	/// <summary>
+	/// Joins events to subs. A control or object named N raising event E runs htSubs[N + "_" + E],
+	/// unless AddRunTimeEvent named another sub for that event.
+	/// </summary>
+	public class CEnhancedObject
+	{
+		b4p b;
+		/// <summary>
+		/// Object to name, for the objects that are not enhanced controls.
+		/// </summary>
+		public Hashtable htShemotAzamim=new Hashtable();
+		public CEnhancedObject(b4p b) {
+			this.b=b;
+		}
+		/// <summary>
+		/// Runs the sub of an event, if there is one, with the arguments as strings.
+		/// </summary>
+		public void RaiseEvent(string name,Hashtable runTimeEvents,string eventName,params object[] arguments){
+			string subName=(string)runTimeEvents[eventName];
+			Delegate sub=(Delegate)b.htSubs[subName==null ? name+"_"+eventName : subName];
+			if (sub==null) return;
+			b.sender=name;
+			sub.DynamicInvoke(arguments);
+		}
+		/// <summary>
+		/// For an object that is not an enhanced control: its event of that name runs the sub.
+		/// </summary>
+		public void AddRunTimeEvent(object control,string name,string eventName,string subName){
+			Hashtable runTimeEvents=new Hashtable();
+			runTimeEvents[eventName]=subName;
+			control.GetType().GetEvent(eventName,BindingFlags.IgnoreCase|BindingFlags.Public|BindingFlags.Instance).AddEventHandler(control,new EventHandler(delegate {
+				RaiseEvent(name,runTimeEvents,eventName);
+			}));
+		}
+		/// <summary>
+		/// The control of a module by its short name, e.g. ("main","frmDetails") gives __main_frmdetails.
+		/// </summary>
+		public object GetControlStringOrRef(string module,string name){
+			return b.htControls[("__"+module+"_"+name).ToLower(b4p.cul)];
+		}
+		/// <summary>
+		/// The handler given to outside objects: runs the click sub of the sender's name.
+		/// </summary>
+		public void MetapelEruim(object sender,EventArgs e){
+			string name=(string)htShemotAzamim[sender];
+			if (name!=null) RaiseEvent(name,new Hashtable(),"click");
+		}
+	}
+}
