@@ -25,6 +25,7 @@ sealed class App : IDisposable
 	Thread ui, watcher;
 	volatile bool stopped;
 	public static string Dir => Application.StartupPath;
+	public static readonly System.Globalization.CultureInfo Culture = new System.Globalization.CultureInfo("en-US");
 
 	public static App Start(params object[] answers)
 	{
@@ -52,6 +53,16 @@ sealed class App : IDisposable
 	/// </summary>
 	public string Run(string sub, params string[] arguments) =>
 		OnUi(() => (string)((Delegate)Host.htSubs[sub]).DynamicInvoke(arguments));
+
+	/// <summary>
+	/// Clicks a menu item or a control the way the user does, on the UI thread.
+	/// </summary>
+	public void Click(string name) => OnUi(() => {
+		object control = Host.htControls[name];
+		if (control is MenuItem) ((MenuItem)control).PerformClick();
+		else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+		return 0;
+	});
 
 	/// <summary>
 	/// A private variable of the program, such as var__main_desig.
