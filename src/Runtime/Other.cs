@@ -18,7 +18,7 @@ namespace Dbasic
 			return text.Substring(start,length);
 		}
 		public void Shell(string file,string arguments){
-			Process.Start(new ProcessStartInfo(file,arguments){UseShellExecute=false});
+			Process.Start(file,arguments);
 		}
 		/// <summary>
 		/// An image is returned as it is. A string names a file relative to the program's folder;
