@@ -105,6 +105,22 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void AClosedFormIsOnlyHiddenAndShowsAgain()
+	{
+		using (App app = App.Start()) {
+			app.Click("__main_buttdata");
+			Form details = app.Control<Form>("__main_frmdetails");
+			app.OnUi(() => { details.Close(); return 0; });
+			Assert.False(app.OnUi(() => details.Visible || details.IsDisposed));
+			app.Click("__main_mnunext");
+			app.Click("__main_buttdata");
+			Assert.True(app.OnUi(() => details.Visible));
+			Assert.Equal(" GJ 559 A", Text(app, "__main_labdetail"));
+			Assert.Empty(app.Boxes());
+		}
+	}
+
+	[Fact]
 	public void ChartShowsTheCloseUpAndNothingWithoutOne()
 	{
 		string picture = Path.Combine(App.Dir, "closeups", "GJ 551.png");
@@ -153,6 +169,12 @@ public class MainWindowTests
 			Assert.False(Drawn(app, travel, Color.FromArgb(-16711681), new Rectangle(21, 130, 200, 90)));
 			app.Click("__main_buttacelleration");
 			Assert.True(Drawn(app, travel, Color.FromArgb(-16711681), new Rectangle(21, 130, 200, 90)));
+			// After Acceleration another g redraws the curve; Time then computes the trip at that g.
+			app.OnUi(() => app.Control<ComboBox>("__main_cmbg").SelectedIndex = 0);
+			Assert.Equal(5.12161, double.Parse((string)app.Field("var__main_e_time"), App.Culture), 4);
+			app.Click("__main_butttime");
+			Assert.Equal(7.13544, double.Parse((string)app.Field("var__main_e_time"), App.Culture), 4);
+			Assert.False(Drawn(app, travel, Color.FromArgb(-16711681), new Rectangle(21, 130, 200, 90)));
 			Assert.Empty(app.Boxes());
 		}
 	}

@@ -34,4 +34,19 @@ public class StartTests
 			File.Move(file + ".away", file);
 		}
 	}
+
+	[Fact]
+	public void DeviceMenusAreDisabledAndTheirSubsCallTheHardware()
+	{
+		using (App app = App.Start()) {
+			Assert.False(app.OnUi(() => app.Control<MenuItem>("__main_mnubacklight").Enabled));
+			Assert.False(app.OnUi(() => app.Control<MenuItem>("__main_mnuminimize").Enabled));
+			app.Run("__main_mnubacklight_click");
+			Assert.True(app.OnUi(() => app.Control<MenuItem>("__main_mnubacklight").Checked));
+			app.Run("__main_mnubacklight_click");
+			Assert.False(app.OnUi(() => app.Control<MenuItem>("__main_mnubacklight").Checked));
+			app.Run("__main_mnuminimize_click");
+			Assert.Empty(app.Boxes());
+		}
+	}
 }
