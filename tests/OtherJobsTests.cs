@@ -120,6 +120,7 @@ public class OtherJobsTests
 			Assert.Equal(new[] { "Google Sky overlay saved for all stars." }, app.Boxes());
 			string kml = File.ReadAllText(Path.Combine(App.Dir, "gsky", "recons.kml"));
 			Assert.Equal(designations, Regex.Matches(kml, @"<name>(GJ [^<]*)</name>").Cast<Match>().Select(m => m.Groups[1].Value));
+			Assert.Equal(designations.Length, Regex.Matches(kml, @"<coordinates>-?\d+\.\d+,-?\d+\.\d+,0</coordinates>").Count);
 			Assert.Matches(@"<coordinates>37\.429\d*,-62\.679\d*,0</coordinates>", kml);
 			Assert.EndsWith("</kml>", kml.TrimEnd());
 			Assert.Equal("2", app.Field("var__main_cur_row"));

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 namespace Dbasic.EnhancedControls
@@ -11,7 +10,6 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedForm : Form, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		Bitmap surface;
 		public string name;
 		public Graphics graphics;
@@ -28,7 +26,7 @@ namespace Dbasic.EnhancedControls
 			graphics=Graphics.FromImage(surface);
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		/// <summary>
 		/// The close sub runs first and may keep the form open. Closing the main form ends the
@@ -39,7 +37,7 @@ namespace Dbasic.EnhancedControls
 			FormClosing+=delegate(object sender,FormClosingEventArgs e) {
 				if (b.quitFlag) return;
 				cancelClose=false;
-				b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"close");
+				b.CEnhancedObject.RaiseEvent(name,"close");
 				if (cancelClose) {
 					e.Cancel=true;
 				} else if (this!=b.mainForm) {

@@ -25,23 +25,32 @@ namespace Dbasic.EnhancedControls
 			this.b=b;
 		}
 		/// <summary>
+		/// Event ("name_event", the event in lower case) to sub, where AddRunTimeEvent named one.
+		/// </summary>
+		Hashtable htRunTimeEvents=new Hashtable();
+		/// <summary>
 		/// Runs the sub of an event, if there is one, with the arguments as strings.
 		/// </summary>
-		public void RaiseEvent(string name,Hashtable runTimeEvents,string eventName,params object[] arguments){
-			string subName=(string)runTimeEvents[eventName];
+		public void RaiseEvent(string name,string eventName,params object[] arguments){
+			string subName=(string)htRunTimeEvents[name+"_"+eventName.ToLower(b4p.cul)];
 			Delegate sub=(Delegate)b.htSubs[subName==null ? name+"_"+eventName : subName];
 			if (sub==null) return;
 			b.sender=name;
 			sub.DynamicInvoke(arguments);
 		}
 		/// <summary>
+		/// The event of that name of the control of that name runs the sub.
+		/// </summary>
+		public void AddRunTimeEvent(string name,string eventName,string subName){
+			htRunTimeEvents[name+"_"+eventName.ToLower(b4p.cul)]=subName;
+		}
+		/// <summary>
 		/// For an object that is not an enhanced control: its event of that name runs the sub.
 		/// </summary>
 		public void AddRunTimeEvent(object control,string name,string eventName,string subName){
-			Hashtable runTimeEvents=new Hashtable();
-			runTimeEvents[eventName]=subName;
+			AddRunTimeEvent(name,eventName,subName);
 			control.GetType().GetEvent(eventName,BindingFlags.IgnoreCase|BindingFlags.Public|BindingFlags.Instance).AddEventHandler(control,new EventHandler(delegate {
-				RaiseEvent(name,runTimeEvents,eventName);
+				RaiseEvent(name,eventName);
 			}));
 		}
 		/// <summary>
@@ -55,7 +64,7 @@ namespace Dbasic.EnhancedControls
 		/// </summary>
 		public void MetapelEruim(object sender,EventArgs e){
 			string name=(string)htShemotAzamim[sender];
-			if (name!=null) RaiseEvent(name,new Hashtable(),"click");
+			if (name!=null) RaiseEvent(name,"click");
 		}
 	}
 }

@@ -15,7 +15,6 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedTable : DataGrid, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		bool settingCell;
 		int lastRow=-1;
 		public string name;
@@ -50,7 +49,7 @@ namespace Dbasic.EnhancedControls
 			}
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		/// <summary>
 		/// "selectionchanged" gets the current column's name and the view row, when the user moves
@@ -62,7 +61,7 @@ namespace Dbasic.EnhancedControls
 				bool moved=row!=lastRow;
 				lastRow=row;
 				if (!moved || settingCell) return;
-				b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"selectionchanged",TableStyles[0].GridColumnStyles[base.CurrentCell.ColumnNumber].MappingName,row.ToString(b4p.cul));
+				b.CEnhancedObject.RaiseEvent(name,"selectionchanged",TableStyles[0].GridColumnStyles[base.CurrentCell.ColumnNumber].MappingName,row.ToString(b4p.cul));
 			};
 		}
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 namespace Dbasic.EnhancedControls
@@ -11,7 +10,6 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedImageButton : Control, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		Image bitmap;
 		public string name;
 		/// <summary>
@@ -28,10 +26,10 @@ namespace Dbasic.EnhancedControls
 			set { bitmap=value; Invalidate(); }
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		public void AddEvents(){
-			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"click"); };
+			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,"click"); };
 		}
 		protected override void OnTextChanged(EventArgs e){
 			base.OnTextChanged(e);
@@ -59,7 +57,6 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedTextBox : TextBox, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		public string name;
 		public CEnhancedTextBox(b4p b) {
 			this.b=b;
@@ -69,25 +66,24 @@ namespace Dbasic.EnhancedControls
 			set { Multiline=value; }
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		public void AddEvents(){
-			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"click"); };
+			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,"click"); };
 		}
 	}
 	public class CEnhancedPanel : Panel, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		public string name;
 		public CEnhancedPanel(b4p b) {
 			this.b=b;
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		public void AddEvents(){
-			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"click"); };
+			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,"click"); };
 		}
 	}
 	/// <summary>
@@ -97,19 +93,18 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedCombo : ComboBox, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		public string name;
 		public CEnhancedCombo(b4p b) {
 			this.b=b;
 			DropDownStyle=ComboBoxStyle.DropDownList;
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		public void AddEvents(){
 			SelectedIndexChanged+=delegate {
 				if (SelectedIndex<0) return;
-				b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"selectionchanged",SelectedIndex.ToString(b4p.cul),Items[SelectedIndex].ToString());
+				b.CEnhancedObject.RaiseEvent(name,"selectionchanged",SelectedIndex.ToString(b4p.cul),Items[SelectedIndex].ToString());
 			};
 		}
 	}
@@ -119,16 +114,15 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedTimer : System.Windows.Forms.Timer, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		public string name;
 		public CEnhancedTimer(b4p b) {
 			this.b=b;
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		public void AddEvents(){
-			Tick+=delegate { b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"tick"); };
+			Tick+=delegate { b.CEnhancedObject.RaiseEvent(name,"tick"); };
 		}
 	}
 	/// <summary>
@@ -137,16 +131,15 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedMenu : MenuItem, IEnhancedControl
 	{
 		b4p b;
-		Hashtable runTimeEvents=new Hashtable();
 		public string name;
 		public CEnhancedMenu(b4p b) {
 			this.b=b;
 		}
 		public void AddRunTimeEvent(string eventName,string subName){
-			runTimeEvents[eventName]=subName;
+			b.CEnhancedObject.AddRunTimeEvent(name,eventName,subName);
 		}
 		public void AddEvents(){
-			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,runTimeEvents,"click"); };
+			Click+=delegate { b.CEnhancedObject.RaiseEvent(name,"click"); };
 		}
 		/// <summary>
 		/// Puts the item in the main menu of the form of that name (the form keeps its client
