@@ -21,6 +21,7 @@ namespace Dbasic.EnhancedControls
 			this.b=b;
 			FormBorderStyle=FormBorderStyle.FixedSingle;
 			MaximizeBox=false;
+			// The designer places controls up to 242 by 270 pixels, a little past screenX and screenY.
 			ClientSize=new Size(b.screenX+4,b.screenY+2);
 			surface=new Bitmap(ClientSize.Width,ClientSize.Height);
 			graphics=Graphics.FromImage(surface);
