@@ -1681,6 +1681,7 @@ namespace Dbasic
 				__main_frmmain.Enabled=(Boolean.Parse(("true").ToLower(cul)));
 				returnValue= "";
 			}catch(Exception error ){
+				__main_frmmain.Enabled=(Boolean.Parse(("true").ToLower(cul)));
 				 ShowError(error, "__main_generategsky");
 				 returnValue= "";
 			}

@@ -68,6 +68,14 @@ public class MainWindowTests
 			Assert.Equal("GJ 551", Text(app, "__main_txtdesig"));
 			app.Click("__main_mnunext");
 			Assert.Equal("GJ 559 A", Text(app, "__main_txtdesig"));
+			app.OnUi(() => {
+				Rectangle designation = Table(app).GetCellBounds(0, 1);
+				MouseEventArgs header = new MouseEventArgs(MouseButtons.Left, 1, designation.X + 5, designation.Top - 3, 0);
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Table(app), new object[] { header });
+				typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Table(app), new object[] { header });
+				return 0;
+			});
+			Assert.Equal("GJ 551", Table(app).GetCell("Designation", 0, true));
 			Assert.Empty(app.Boxes());
 		}
 	}

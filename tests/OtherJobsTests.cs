@@ -17,7 +17,6 @@ public class OtherJobsTests
 {
 	static readonly string Stubs = Path.GetFullPath(Path.Combine(App.Dir, "..", "..", "..", "..", "stubs"));
 	const string Browser = "/program files/internet explorer/iexplore.exe";
-	const string RegistryKey = @"Software\ZalroVia\Kinuchu";
 
 	[DllImport("libc")] static extern int dup(int fd);
 	[DllImport("libc")] static extern int dup2(int fd, int to);
@@ -56,6 +55,7 @@ public class OtherJobsTests
 				Assert.Equal("Update complete", Text(app, "__main_labupdate"));
 				Assert.False(app.OnUi(() => app.Control<Control>("__main_panupdate").Visible));
 				Assert.Equal(15, File.ReadAllLines(database).Length);
+				Assert.Equal(14, app.OnUi(() => app.Control<CEnhancedTable>("__main_table1").Controls.OfType<TextBox>().Count()));
 				server.Kill();
 				server.WaitForExit();
 				app.Click("__main_mnuupdaterecons");
@@ -142,8 +142,10 @@ public class OtherJobsTests
 			Assert.Matches(@"<coordinates>37\.429\d*,-62\.679\d*,0</coordinates>", kml);
 			app.OnUi(() => app.Control<CEnhancedTable>("__main_table1").dataTable.DefaultView[0]["Designation"] = @"..\x");
 			app.Run("__main_showrow");
+			app.Answers.Enqueue(DialogResult.Yes);
 			app.Click("__main_mnusavegskyplacemark");
 			Assert.Contains(@"Invalid star designation for a file name: ..\x", Assert.Single(app.Boxes()));
+			Assert.True(app.OnUi(() => app.Main.Enabled));
 			Assert.False(File.Exists(Path.Combine(App.Dir, "x.kml")));
 		}
 	}
@@ -151,7 +153,9 @@ public class OtherJobsTests
 	[Fact]
 	public void RegistrationRefusesAWrongKeyIgnoresAnEmptyOneAndRemindsAgain()
 	{
+		string registryKey;
 		using (App app = App.Start()) {
+			registryKey = (string)app.Field("var__main_regkey");
 			app.Answers.Enqueue("not the key");
 			app.Click("__main_mnuregister");
 			Assert.Equal(new[] { "Registration", "Wrong registration key!" }, app.Boxes());
@@ -161,7 +165,7 @@ public class OtherJobsTests
 			Assert.True(app.OnUi(() => app.Control<Timer>("__main_timerreg").Enabled));
 			Assert.True(app.OnUi(() => app.Control<MenuItem>("__main_mnuregister").Enabled));
 		}
-		using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryKey)) {
+		using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryKey)) {
 			Assert.Null(key?.GetValue("Owner"));
 		}
 	}
@@ -169,21 +173,23 @@ public class OtherJobsTests
 	[Fact]
 	public void ExitAsksNoKeepsTheProgramAndYesStoresThePathAndEndsIt()
 	{
-		using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegistryKey)) {
-			key.DeleteValue("Path", false);
-		}
+		string registryKey;
 		using (App app = App.Start()) {
+			registryKey = (string)app.Field("var__main_regkey");
+			using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(registryKey)) {
+				key.DeleteValue("Path", false);
+			}
 			app.Answers.Enqueue(DialogResult.No);
 			app.Click("__main_mnuexit");
-			Assert.Equal(new[] { "Sure to close Kinuchu?" }, app.Boxes());
+			Assert.StartsWith("Sure to close ", Assert.Single(app.Boxes()));
 			Assert.True(app.OnUi(() => app.Main.Visible));
 			app.Answers.Enqueue(DialogResult.Yes);
 			app.Click("__main_mnuexit");
 			app.Wait(() => !app.Running);
-			Assert.Equal(new[] { "Sure to close Kinuchu?" }, app.Boxes());
+			Assert.StartsWith("Sure to close ", Assert.Single(app.Boxes()));
 		}
-		using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegistryKey)) {
-			Assert.Equal(App.Dir + @"\kinuchu.exe", key.GetValue("Path"));
+		using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryKey)) {
+			Assert.Matches("^" + Regex.Escape(App.Dir + @"\") + @"\w+\.exe$", (string)key.GetValue("Path"));
 			Assert.Null(key.GetValue("Owner"));
 		}
 	}

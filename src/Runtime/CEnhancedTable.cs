@@ -10,7 +10,7 @@ namespace Dbasic.EnhancedControls
 {
 	/// <summary>
 	/// A grid over dataTable's DefaultView, so that rows are read and shown in the view's sort
-	/// order. TableStyles[0] holds one column style per data column, in the same order.
+	/// order; only the program sorts it. TableStyles[0] holds one column style per data column, in the same order.
 	/// </summary>
 	public class CEnhancedTable : DataGrid, IEnhancedControl
 	{
@@ -25,10 +25,14 @@ namespace Dbasic.EnhancedControls
 			dataTable=new DataTable(name);
 			DataGridTableStyle style=new DataGridTableStyle();
 			style.MappingName=name;
+			style.AllowSorting=false;
 			TableStyles.Add(style);
 			CaptionVisible=false;
 			ReadOnly=true;
+			AllowSorting=false; // Mono asks the grid, .NET its table style.
 			DataSource=dataTable.DefaultView;
+			// Mono's grid does not repaint itself when the view changes its order.
+			dataTable.DefaultView.ListChanged+=delegate { Invalidate(); };
 		}
 		public Color propColor {
 			get { return BackgroundColor; }
@@ -89,6 +93,8 @@ namespace Dbasic.EnhancedControls
 				if (addColumns) {
 					dataTable.DefaultView.Sort="";
 					dataTable.Columns.Clear();
+					// The grid keeps each column's edit box among its controls after the column goes.
+					foreach (DataGridTextBoxColumn old in TableStyles[0].GridColumnStyles) Controls.Remove(old.TextBox);
 					TableStyles[0].GridColumnStyles.Clear();
 					for (int c=0;c<headers.Length;c++) {
 						string columnName=headersInFirstRow ? headers[c] : "Column"+c;
