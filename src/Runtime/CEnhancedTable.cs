@@ -10,7 +10,8 @@ namespace Dbasic.EnhancedControls
 {
 	/// <summary>
 	/// A grid over dataTable's DefaultView, so that rows are read and shown in the view's sort
-	/// order; only the program sorts it. TableStyles[0] holds one column style per data column, in the same order.
+	/// order; only the program sorts it. TableStyles[0] holds one column style per data column,
+	/// in the same order.
 	/// </summary>
 	public class CEnhancedTable : DataGrid, IEnhancedControl
 	{
