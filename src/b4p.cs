@@ -1187,6 +1187,11 @@ namespace Dbasic
 				__main_panupdate.Visible=(Boolean.Parse(("false").ToLower(cul)));
 				functionReturnValue="";
 			} catch ( Exception e ) {
+				if (htStreams.Contains("_main_c1")!=false)
+				{
+				((IStream)htStreams["_main_c1"]).Close();
+				htStreams.Remove("_main_c1");
+				}
 				// localError is set only once the panel is shown, so a failure inside the error
 				// branch itself falls through to ShowError.
 				if (localError>0) { 
@@ -1529,11 +1534,11 @@ namespace Dbasic
 		/// </summary>
 		string __main_generategsky(string var__main_all){
 			String returnValue="";
+			string savedRow="";
 			try{
 				string kml="";
 				string firstRow="";
 				string lastRow="";
-				string savedRow="";
 				__main_frmmain.Enabled=(Boolean.Parse(("false").ToLower(cul)));
 				string lastIndex=((__main_table1.dataTable.DefaultView.Count-1).ToString(cul));
 				kml=(kml+("<?xml version="+'"'+"1.0"+'"'+" encoding="+'"'+"UTF-8"+'"'+"?>"+"\r\n"));
@@ -1564,7 +1569,7 @@ namespace Dbasic
 				kml+=("\t\t<open>1</open>"+"\r\n");
 				if(LCompareEqual(var__main_all,("1"))){
 				// The loop moves var__main_cur_row and overwrites every var__main_* field, so the
-				// row is saved here and restored at the end.
+				// row is saved here and restored at the end, or when the export fails.
 				savedRow=var__main_cur_row;
 				firstRow=(("0"));
 				lastRow=(lastIndex);
@@ -1616,7 +1621,7 @@ namespace Dbasic
 				kml=(kml+("Abs magnitude: "+var__main_ma+"<br>"+"\r\n"));
 				kml=(kml+("Sun magnitude: "+(Math.Round((var__main_m_sun==""?0d:double.Parse(var__main_m_sun,cul)),2)).ToString(cul)+"<br>"+"\r\n"));
 				kml=(kml+("Luminosity: "+(__main_roundvalue(var__main_s_l))+" x Sun<br>"+"\r\n"));
-				kml=(kml+("Parallaxe: "+var__main_par+" ly<br>"+"\r\n"));
+				kml=(kml+("Parallaxe: "+var__main_par+'"'+"<br>"+"\r\n"));
 				kml=(kml+("Distance: "+var__main_dly+" ly<br>"+"\r\n"));
 				kml=(kml+("Mass: "+var__main_s_m+" x Sun<br>"+"\r\n"));
 				kml=(kml+("<br><a href="+'"'+"http://www.torvetro.com/pocket/kinuchu.html"+'"'+">created with Kinuchu</a> "));
@@ -1681,6 +1686,16 @@ namespace Dbasic
 				__main_frmmain.Enabled=(Boolean.Parse(("true").ToLower(cul)));
 				returnValue= "";
 			}catch(Exception error ){
+				if (htStreams.Contains("_main_c1")!=false)
+				{
+				((IStream)htStreams["_main_c1"]).Close();
+				htStreams.Remove("_main_c1");
+				}
+				if (LCompareEqual(var__main_all,("1")))
+				{
+				var__main_cur_row=savedRow;
+				 __main_getdata();
+				}
 				__main_frmmain.Enabled=(Boolean.Parse(("true").ToLower(cul)));
 				 ShowError(error, "__main_generategsky");
 				 returnValue= "";

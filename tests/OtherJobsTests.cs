@@ -128,6 +128,15 @@ public class OtherJobsTests
 			Assert.Equal(" GJ 559 B", Text(app, "__main_labdetail"));
 			Assert.False(app.OnUi(() => app.Control<Control>("__main_prgbar").Visible));
 			Assert.True(app.OnUi(() => app.Main.Enabled));
+			// A blank RA stops the export; the current star stays and the file is let go, so the next save works.
+			app.OnUi(() => app.Control<CEnhancedTable>("__main_table1").dataTable.DefaultView[1]["RA"] = "");
+			app.Click("__main_mnusavegskyoverlay");
+			Assert.Contains(app.Boxes(), box => box.StartsWith("An error occurred on sub __main_generategsky."));
+			Assert.True(app.OnUi(() => app.Main.Enabled));
+			Assert.Equal("GJ 559 B", app.Field("var__main_desig"));
+			app.OnUi(() => app.Control<CEnhancedTable>("__main_table1").dataTable.DefaultView[1]["RA"] = "14 39 36.5");
+			app.Click("__main_mnusavegskyoverlay");
+			Assert.Equal(new[] { "Google Sky overlay saved for all stars." }, app.Boxes());
 		}
 	}
 
