@@ -447,8 +447,8 @@ namespace Dbasic
 				{
 				// Backlight and today-screen functions need the device hardware, so they are
 				// disabled on the desktop.
-				__main_mnubacklight.Enabled=(Boolean.Parse(("false").ToLower(cul)));
-				__main_mnuminimize.Enabled=(Boolean.Parse(("false").ToLower(cul)));
+				__main_mnubacklight.Enabled=false;
+				__main_mnuminimize.Enabled=false;
 				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,(float)double.Parse("9",cul),__main_table1.Font.Style) ;
 				htControls.Remove("__main_lv1");
 				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),(int)double.Parse("-4",cul),(int)double.Parse("20",cul),244,270) ;
@@ -473,9 +473,9 @@ namespace Dbasic
 				{
 					((int)MessageBox.Show("RECONS database not found."," Kinuchu - Error",MessageBoxButtons.OK,MessageBoxIcon.Hand,MessageBoxDefaultButton.Button1)).ToString(cul) ;
 				}
-				__main_lv1.FullRowSelect=(Boolean.Parse(("true").ToLower(cul)));
-				__main_lv1.AddColumn("Parameter",(int)double.Parse("120",cul),(int)double.Parse("0",cul),Boolean.Parse("false".ToLower(cul)));
-				__main_lv1.AddColumn("Value",(int)double.Parse("119",cul),(int)double.Parse("0",cul),Boolean.Parse("false".ToLower(cul)));
+				__main_lv1.FullRowSelect=true;
+				__main_lv1.AddColumn("Parameter",(int)double.Parse("120",cul),(int)double.Parse("0",cul),false);
+				__main_lv1.AddColumn("Value",(int)double.Parse("119",cul),(int)double.Parse("0",cul),false);
 				__main_lv1.SetRowColor(System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(32,0,0)).ToArgb())),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(64,0,0)).ToArgb())));
 				__main_lv1.FontColor=System.Drawing.Color.FromArgb(-1);
 				// The digit images must be loaded before the travel form is drawn, because
@@ -521,7 +521,7 @@ namespace Dbasic
 			string functionReturnValue="";
 			//B4pCode
 			try {
-				__main_panupdate.Visible=(Boolean.Parse(("false").ToLower(cul)));
+				__main_panupdate.Visible=false;
 				functionReturnValue="";
 			} catch ( Exception e ) {
 				ShowError(e, "__main_buttupdate_click");
@@ -729,7 +729,7 @@ namespace Dbasic
 				// keeps the main form open.
 				if ((((int)MessageBox.Show("Sure to close Kinuchu?"," Confirmation",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)).ToString(cul)).CompareTo("7")==0)
 				{
-				__main_frmmain.cancelClose=(Boolean.Parse(("true").ToLower(cul)));
+				__main_frmmain.cancelClose=true;
 				}
 				else
 				{
@@ -805,7 +805,7 @@ namespace Dbasic
 			try {
 				htStreams.Add("_main_p1",new CStreamRandom(Path.Combine(b4pdir,"numbers\\orange.dat"),System.IO.FileMode.OpenOrCreate,System.IO.FileAccess.ReadWrite));
 				htControls.Remove("__main_bin");
-				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),Boolean.Parse(("true").ToLower(cul)));
+				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=9;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
@@ -819,7 +819,7 @@ namespace Dbasic
 				}
 				htStreams.Add("_main_p1",new CStreamRandom(Path.Combine(b4pdir,"numbers\\green.dat"),System.IO.FileMode.OpenOrCreate,System.IO.FileAccess.ReadWrite));
 				htControls.Remove("__main_bin");
-				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),Boolean.Parse(("true").ToLower(cul)));
+				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=10;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
@@ -833,7 +833,7 @@ namespace Dbasic
 				}
 				htStreams.Add("_main_p1",new CStreamRandom(Path.Combine(b4pdir,"numbers\\blue.dat"),System.IO.FileMode.OpenOrCreate,System.IO.FileAccess.ReadWrite));
 				htControls.Remove("__main_bin");
-				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),Boolean.Parse(("true").ToLower(cul)));
+				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=9;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
@@ -847,7 +847,7 @@ namespace Dbasic
 				}
 				htStreams.Add("_main_p1",new CStreamRandom(Path.Combine(b4pdir,"numbers\\purple.dat"),System.IO.FileMode.OpenOrCreate,System.IO.FileAccess.ReadWrite));
 				htControls.Remove("__main_bin");
-				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),Boolean.Parse(("true").ToLower(cul)));
+				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=9;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
@@ -1133,12 +1133,12 @@ namespace Dbasic
 						err__main_mnuupdaterecons_click=0;
 						__main_labupdate.Text=("Failed");
 						((int)MessageBox.Show("Connection error or device is offline."," Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1)).ToString(cul) ;
-						__main_panupdate.Visible=(Boolean.Parse(("false").ToLower(cul)));
+						__main_panupdate.Visible=false;
 						return "";
 					}
 				}
 				localError=1;
-				__main_panupdate.Visible=(Boolean.Parse(("true").ToLower(cul)));
+				__main_panupdate.Visible=true;
 				__main_labupdate.Text=("Connecting...");
 				// DoEvents lets the status label repaint before the blocking sleep. Without it,
 				// the user sees no text change.
@@ -1184,7 +1184,7 @@ namespace Dbasic
 				__main_labupdate.Text=("Update complete");
 				Application.DoEvents();
 				System.Threading.Thread.Sleep((int)double.Parse("1000",cul));
-				__main_panupdate.Visible=(Boolean.Parse(("false").ToLower(cul)));
+				__main_panupdate.Visible=false;
 				functionReturnValue="";
 			} catch ( Exception e ) {
 				if (htStreams.Contains("_main_c1")!=false)
@@ -1368,16 +1368,16 @@ namespace Dbasic
 			try {
 				string left=((20).ToString(cul));
 				string bottom=((220).ToString(cul));
-				__main_frmtravel.line(__main_frmtravel.graphics,0,120,240,250,System.Drawing.Color.FromArgb(-16777216),Boolean.Parse(("true").ToLower(cul)),Boolean.Parse(("true").ToLower(cul)));
+				__main_frmtravel.line(__main_frmtravel.graphics,0,120,240,250,System.Drawing.Color.FromArgb(-16777216),true,true);
 				__main_frmtravel.drawString(__main_frmtravel.graphics,("V"),(double)(8),(int)((Double.Parse(left,cul))-5),(int)((Double.Parse(bottom,cul))-108),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
 				__main_frmtravel.drawString(__main_frmtravel.graphics,("Speed of light"),(double)(7),(int)((Double.Parse(left,cul))+145),(int)((Double.Parse(bottom,cul))-105),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-95),System.Drawing.Color.FromArgb(-1),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)((Double.Parse(left,cul))+200),(int)(Double.Parse(bottom,cul)),System.Drawing.Color.FromArgb(-1),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)((Double.Parse(left,cul))+1),(int)((Double.Parse(bottom,cul))-1),(int)((Double.Parse(left,cul))+201),(int)((Double.Parse(bottom,cul))-90),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(80,80,80)).ToArgb())),Boolean.Parse(("true").ToLower(cul)),Boolean.Parse(("true").ToLower(cul)));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-91),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-91),System.Drawing.Color.FromArgb(-256),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-68),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-68),System.Drawing.Color.FromArgb(-10496),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-45),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-45),System.Drawing.Color.FromArgb(-10496),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-23),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-23),System.Drawing.Color.FromArgb(-10496),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-95),System.Drawing.Color.FromArgb(-1),false,false);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)((Double.Parse(left,cul))+200),(int)(Double.Parse(bottom,cul)),System.Drawing.Color.FromArgb(-1),false,false);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)((Double.Parse(left,cul))+1),(int)((Double.Parse(bottom,cul))-1),(int)((Double.Parse(left,cul))+201),(int)((Double.Parse(bottom,cul))-90),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(80,80,80)).ToArgb())),true,true);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-91),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-91),System.Drawing.Color.FromArgb(-256),false,false);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-68),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-68),System.Drawing.Color.FromArgb(-10496),false,false);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-45),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-45),System.Drawing.Color.FromArgb(-10496),false,false);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-23),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-23),System.Drawing.Color.FromArgb(-10496),false,false);
 				__main_frmtravel.drawString(__main_frmtravel.graphics,"Half time distance "+(Math.Round((var__main_dly==""?0d:Double.Parse(var__main_dly,cul))/2,3)).ToString(cul)+" ly",(double)(8),(int)((Double.Parse(left,cul))+35),(int)((Double.Parse(bottom,cul))+3),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
 				__main_frmtravel.drawString(__main_frmtravel.graphics,("D"),(double)(8),(int)((Double.Parse(left,cul))+193),(int)((Double.Parse(bottom,cul))+3),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
 				// Pixels per light-year. A distance of 0 would make this infinite.
@@ -1398,7 +1398,7 @@ namespace Dbasic
 					speed=(((double.Parse(acceleration,cul))*(double.Parse(speed,cul))/(Math.Sqrt(1+(double.Parse(acceleration,cul))*(double.Parse(speed,cul))*((double.Parse(acceleration,cul))*(double.Parse(speed,cul))))))).ToString(cul) ;
 					string newX=((Double.Parse(left,cul))+(double.Parse(var__main_i,cul))*(double.Parse(scale,cul))).ToString(cul) ;
 					string newY=((Double.Parse(bottom,cul))-(double.Parse(speed,cul))*90).ToString(cul) ;
-					__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(lastX,cul)),(int)(Double.Parse(lastY,cul)),(int)(Double.Parse(newX,cul)),(int)(Double.Parse(newY,cul)),System.Drawing.Color.FromArgb(-16711681),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
+					__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(lastX,cul)),(int)(Double.Parse(lastY,cul)),(int)(Double.Parse(newX,cul)),(int)(Double.Parse(newY,cul)),System.Drawing.Color.FromArgb(-16711681),false,false);
 					lastX=(newX);
 					lastY=(newY);
 				}
@@ -1443,8 +1443,8 @@ namespace Dbasic
 				string endX=((120-Math.Sin((var__main_pmang==""?0d:double.Parse(var__main_pmang,cul))/(var__main_rad==""?0d:double.Parse(var__main_rad,cul)))*(double.Parse(scale,cul))*(var__main_pm==""?0d:double.Parse(var__main_pm,cul))).ToString(cul));
 				string endY=((135-Math.Cos((var__main_pmang==""?0d:double.Parse(var__main_pmang,cul))/(var__main_rad==""?0d:double.Parse(var__main_rad,cul)))*(double.Parse(scale,cul))*(var__main_pm==""?0d:double.Parse(var__main_pm,cul))).ToString(cul));
 				__main_frmmotion.drawImage(__main_frmmotion.graphics,Other.GetBitmapFromString(("grid.gif")),0,5,240,275) ;
-				__main_frmmotion.line(__main_frmmotion.graphics,(int)double.Parse("120",cul),(int)double.Parse("135",cul),(int)(Double.Parse(endX,cul)),(int)(Double.Parse(endY,cul)),System.Drawing.Color.FromArgb(unchecked((int)-23040)),Boolean.Parse(("false").ToLower(cul)),Boolean.Parse(("false").ToLower(cul)));
-				 __main_frmmotion.circle(__main_frmmotion.graphics,(int)double.Parse("120",cul),(int)double.Parse("135",cul),(int)double.Parse("2",cul),System.Drawing.Color.FromArgb(unchecked((int)-10496)),Boolean.Parse(("true").ToLower(cul)));
+				__main_frmmotion.line(__main_frmmotion.graphics,(int)double.Parse("120",cul),(int)double.Parse("135",cul),(int)(Double.Parse(endX,cul)),(int)(Double.Parse(endY,cul)),System.Drawing.Color.FromArgb(unchecked((int)-23040)),false,false);
+				 __main_frmmotion.circle(__main_frmmotion.graphics,(int)double.Parse("120",cul),(int)double.Parse("135",cul),(int)double.Parse("2",cul),System.Drawing.Color.FromArgb(unchecked((int)-10496)),true);
 				 __main_frmmotion.drawString(__main_frmmotion.graphics,"Vt: "+(Math.Round((var__main_tvv==""?0d:double.Parse(var__main_tvv,cul)),2)).ToString(cul)+"km/s",(double)(8),(int)double.Parse("3",cul),(int)double.Parse("240",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
 				__main_frmmotion.drawString(__main_frmmotion.graphics,"Move: "+var__main_pmly+"AU",(double)(8),(int)double.Parse("150",cul),(int)double.Parse("240",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
 				__main_frmmotion.drawString(__main_frmmotion.graphics,"Proper motion: "+var__main_pm+'"'.ToString(cul)+"/y, angle: "+var__main_pmang+'°'.ToString(cul),(double)(8),(int)double.Parse("3",cul),(int)double.Parse("252",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
@@ -1487,7 +1487,7 @@ namespace Dbasic
 			try {
 				__main_table1.dataTable.Clear();
 				__main_table1.dataTable.AcceptChanges();
-				__main_table1.LoadCSV(var__main_datafile,(","[0]),Boolean.Parse(("true").ToLower(cul)),Boolean.Parse(("true").ToLower(cul)));
+				__main_table1.LoadCSV(var__main_datafile,(","[0]),true,true);
 				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[0].MappingName].Width=(int)double.Parse("40",cul);
 				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[3].MappingName].Width=(int)double.Parse("0",cul);
 				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[13].MappingName].Width=(int)double.Parse("0",cul);
@@ -1539,7 +1539,7 @@ namespace Dbasic
 				string kml="";
 				string firstRow="";
 				string lastRow="";
-				__main_frmmain.Enabled=(Boolean.Parse(("false").ToLower(cul)));
+				__main_frmmain.Enabled=false;
 				string lastIndex=((__main_table1.dataTable.DefaultView.Count-1).ToString(cul));
 				kml=(kml+("<?xml version="+'"'+"1.0"+'"'+" encoding="+'"'+"UTF-8"+'"'+"?>"+"\r\n"));
 				kml=(kml+("<kml xmlns="+'"'+"http://earth.google.com/kml/2.2"+'"'+" hint="+'"'+"target=sky"+'"'+">"+"\r\n"));
@@ -1574,7 +1574,7 @@ namespace Dbasic
 				firstRow=(("0"));
 				lastRow=(lastIndex);
 				__main_prgbar.Width=0;
-				__main_prgbar.Visible=(Boolean.Parse(("true").ToLower(cul)));
+				__main_prgbar.Visible=true;
 				htStreams.Add("_main_c1",new CStreamWriter(Path.Combine(b4pdir,"gsky\\recons.kml"),(false),System.Text.Encoding.UTF8)) ;
 				((StreamWriter)htStreams["_main_c1"]).WriteLine(kml) ;
 				if (htStreams.Contains("_main_c1")!=false)
@@ -1681,9 +1681,9 @@ namespace Dbasic
 				{
 					((int)MessageBox.Show("Google Sky KML file saved for "+var__main_desig+"."," Kinuchu",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1)).ToString(cul) ;
 				}
-				__main_prgbar.Visible=(Boolean.Parse(("false").ToLower(cul)));
+				__main_prgbar.Visible=false;
 				__main_prgbar.Width=0;
-				__main_frmmain.Enabled=(Boolean.Parse(("true").ToLower(cul)));
+				__main_frmmain.Enabled=true;
 				returnValue= "";
 			}catch(Exception error ){
 				if (htStreams.Contains("_main_c1")!=false)
@@ -1696,7 +1696,7 @@ namespace Dbasic
 				var__main_cur_row=savedRow;
 				 __main_getdata();
 				}
-				__main_frmmain.Enabled=(Boolean.Parse(("true").ToLower(cul)));
+				__main_frmmain.Enabled=true;
 				 ShowError(error, "__main_generategsky");
 				 returnValue= "";
 			}
@@ -1731,7 +1731,7 @@ namespace Dbasic
 				}
 				// Clears the form to black before drawing, so an old image or caption does not
 				// show through.
-				__main_frmcloseup.line(__main_frmcloseup.graphics,0,0,240,270,System.Drawing.Color.FromArgb(-16777216),Boolean.Parse(("true").ToLower(cul)),Boolean.Parse(("true").ToLower(cul)));
+				__main_frmcloseup.line(__main_frmcloseup.graphics,0,0,240,270,System.Drawing.Color.FromArgb(-16777216),true,true);
 				__main_frmcloseup.drawImage(__main_frmcloseup.graphics,Other.GetBitmapFromString((imageFile)),0,20,240,240) ;
 				__main_frmcloseup.drawString(__main_frmcloseup.graphics,var__main_desig,(double)(9),(int)double.Parse("3",cul),(int)double.Parse("2",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
 				__main_frmcloseup.drawString(__main_frmcloseup.graphics,var__main_p_n,(double)(9),(int)double.Parse("3",cul),(int)double.Parse("243",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
