@@ -434,11 +434,11 @@ namespace Dbasic
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_ni)==false){CEnhancedObject.htShemotAzamim.Add(__main_ni,"__main_ni");}
 				__main_ni.Click+=new EventHandler(CEnhancedObject.MetapelEruim) ;
 				__main_ni.Add();
-				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,(float)double.Parse("8",cul),__main_table1.Font.Style) ;
+				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,8,__main_table1.Font.Style) ;
 				htControls.Remove("__main_lv1");
 				// The details list is sized for the device screen. The desktop branch below uses
 				// 244×270 instead.
-				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),(int)double.Parse("-3",cul),(int)double.Parse("20",cul),240,217) ;
+				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),-3,20,240,217) ;
 				htControls.Add("__main_lv1",__main_lv1);
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_lv1)==false){CEnhancedObject.htShemotAzamim.Add(__main_lv1,"__main_lv1");}
 				var__main_browser=("\\windows\\iexplore.exe");
@@ -449,9 +449,9 @@ namespace Dbasic
 				// disabled on the desktop.
 				__main_mnubacklight.Enabled=false;
 				__main_mnuminimize.Enabled=false;
-				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,(float)double.Parse("9",cul),__main_table1.Font.Style) ;
+				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,9,__main_table1.Font.Style) ;
 				htControls.Remove("__main_lv1");
-				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),(int)double.Parse("-4",cul),(int)double.Parse("20",cul),244,270) ;
+				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),-4,20,244,270) ;
 				htControls.Add("__main_lv1",__main_lv1);
 				if(CEnhancedObject.htShemotAzamim.Contains(__main_lv1)==false){CEnhancedObject.htShemotAzamim.Add(__main_lv1,"__main_lv1");}
 				var__main_browser=("c:\\program files\\internet explorer\\iexplore.exe");
@@ -474,15 +474,15 @@ namespace Dbasic
 					((int)MessageBox.Show("RECONS database not found."," Kinuchu - Error",MessageBoxButtons.OK,MessageBoxIcon.Hand,MessageBoxDefaultButton.Button1)).ToString(cul) ;
 				}
 				__main_lv1.FullRowSelect=true;
-				__main_lv1.AddColumn("Parameter",(int)double.Parse("120",cul),(int)double.Parse("0",cul),false);
-				__main_lv1.AddColumn("Value",(int)double.Parse("119",cul),(int)double.Parse("0",cul),false);
+				__main_lv1.AddColumn("Parameter",120,0,false);
+				__main_lv1.AddColumn("Value",119,0,false);
 				__main_lv1.SetRowColor(System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(32,0,0)).ToArgb())),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(64,0,0)).ToArgb())));
 				__main_lv1.FontColor=System.Drawing.Color.FromArgb(-1);
 				// The digit images must be loaded before the travel form is drawn, because
 				// __main_traveltime indexes these lists by digit.
 				__main_readimages();
-				__main_panupdate.Top=(int)double.Parse("40",cul);
-				__main_panupdate.Left=(int)double.Parse("10",cul);
+				__main_panupdate.Top=40;
+				__main_panupdate.Left=10;
 				functionReturnValue="";
 			} catch ( Exception e ) {
 				ShowError(e, "__main_app_start");
@@ -507,7 +507,7 @@ namespace Dbasic
 				}
 				else
 				{
-					__main_cmbg.SelectedIndex=(int)double.Parse("1",cul);
+					__main_cmbg.SelectedIndex=1;
 				}
 				__main_frmtravel.show();
 				functionReturnValue="";
@@ -1089,8 +1089,8 @@ namespace Dbasic
 			string functionReturnValue="";
 			//B4pCode
 			try {
-				__main_table1.Top=(int)double.Parse("130",cul);
-				__main_table1.Height=(int)double.Parse("120",cul);
+				__main_table1.Top=130;
+				__main_table1.Height=120;
 				functionReturnValue="";
 			} catch ( Exception e ) {
 				ShowError(e, "__main_buttcontract_click");
@@ -1143,7 +1143,7 @@ namespace Dbasic
 				// DoEvents lets the status label repaint before the blocking sleep. Without it,
 				// the user sees no text change.
 				Application.DoEvents();
-				System.Threading.Thread.Sleep((int)double.Parse("1000",cul));
+				System.Threading.Thread.Sleep(1000);
 				htControls.Remove("__main_response");
 				__main_response=new HTTP.WebResponse() ;
 				htControls.Add("__main_response",__main_response);
@@ -1162,7 +1162,7 @@ namespace Dbasic
 				downloaded=Other.SubString(downloaded,0,(int)(downloaded.Length-2)) ;
 				__main_labupdate.Text=("Saving data...");
 				Application.DoEvents();
-				System.Threading.Thread.Sleep((int)double.Parse("1000",cul));
+				System.Threading.Thread.Sleep(1000);
 				// b4pdir + "\\recons.csv" is already rooted, so Path.Combine returns it as is. The
 				// file is overwritten (append false) in UTF-8.
 				htStreams.Add("_main_c1",new CStreamWriter(Path.Combine(b4pdir,b4pdir+"\\recons.csv"),(false),System.Text.Encoding.UTF8)) ;
@@ -1176,14 +1176,14 @@ namespace Dbasic
 				}
 				__main_labupdate.Text=("Updating Kinuchu");
 				Application.DoEvents();
-				System.Threading.Thread.Sleep((int)double.Parse("1000",cul));
+				System.Threading.Thread.Sleep(1000);
 				// The table is reloaded from the new file, and the view then jumps to row 0.
 				__main_loadrecondatabase();
 				var__main_cur_row=("0");
 				__main_showrow();
 				__main_labupdate.Text=("Update complete");
 				Application.DoEvents();
-				System.Threading.Thread.Sleep((int)double.Parse("1000",cul));
+				System.Threading.Thread.Sleep(1000);
 				__main_panupdate.Visible=false;
 				functionReturnValue="";
 			} catch ( Exception e ) {
@@ -1369,8 +1369,8 @@ namespace Dbasic
 				string left=((20).ToString(cul));
 				string bottom=((220).ToString(cul));
 				__main_frmtravel.line(__main_frmtravel.graphics,0,120,240,250,System.Drawing.Color.FromArgb(-16777216),true,true);
-				__main_frmtravel.drawString(__main_frmtravel.graphics,("V"),(double)(8),(int)((Double.Parse(left,cul))-5),(int)((Double.Parse(bottom,cul))-108),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
-				__main_frmtravel.drawString(__main_frmtravel.graphics,("Speed of light"),(double)(7),(int)((Double.Parse(left,cul))+145),(int)((Double.Parse(bottom,cul))-105),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
+				__main_frmtravel.drawString(__main_frmtravel.graphics,("V"),8,(int)((Double.Parse(left,cul))-5),(int)((Double.Parse(bottom,cul))-108),400,400,System.Drawing.Color.FromArgb(-1));
+				__main_frmtravel.drawString(__main_frmtravel.graphics,("Speed of light"),7,(int)((Double.Parse(left,cul))+145),(int)((Double.Parse(bottom,cul))-105),400,400,System.Drawing.Color.FromArgb(-1));
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-95),System.Drawing.Color.FromArgb(-1),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)((Double.Parse(left,cul))+200),(int)(Double.Parse(bottom,cul)),System.Drawing.Color.FromArgb(-1),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)((Double.Parse(left,cul))+1),(int)((Double.Parse(bottom,cul))-1),(int)((Double.Parse(left,cul))+201),(int)((Double.Parse(bottom,cul))-90),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(80,80,80)).ToArgb())),true,true);
@@ -1378,8 +1378,8 @@ namespace Dbasic
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-68),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-68),System.Drawing.Color.FromArgb(-10496),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-45),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-45),System.Drawing.Color.FromArgb(-10496),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-23),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-23),System.Drawing.Color.FromArgb(-10496),false,false);
-				__main_frmtravel.drawString(__main_frmtravel.graphics,"Half time distance "+(Math.Round((var__main_dly==""?0d:Double.Parse(var__main_dly,cul))/2,3)).ToString(cul)+" ly",(double)(8),(int)((Double.Parse(left,cul))+35),(int)((Double.Parse(bottom,cul))+3),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
-				__main_frmtravel.drawString(__main_frmtravel.graphics,("D"),(double)(8),(int)((Double.Parse(left,cul))+193),(int)((Double.Parse(bottom,cul))+3),(int)(400),(int)(400),System.Drawing.Color.FromArgb(-1));
+				__main_frmtravel.drawString(__main_frmtravel.graphics,"Half time distance "+(Math.Round((var__main_dly==""?0d:Double.Parse(var__main_dly,cul))/2,3)).ToString(cul)+" ly",8,(int)((Double.Parse(left,cul))+35),(int)((Double.Parse(bottom,cul))+3),400,400,System.Drawing.Color.FromArgb(-1));
+				__main_frmtravel.drawString(__main_frmtravel.graphics,("D"),8,(int)((Double.Parse(left,cul))+193),(int)((Double.Parse(bottom,cul))+3),400,400,System.Drawing.Color.FromArgb(-1));
 				// Pixels per light-year. A distance of 0 would make this infinite.
 				string scale=((200/(var__main_dly==""?0d:Double.Parse(var__main_dly,cul))).ToString(cul));
 				string lastX=(((Double.Parse(left,cul))+1).ToString(cul));
@@ -1443,11 +1443,11 @@ namespace Dbasic
 				string endX=((120-Math.Sin((var__main_pmang==""?0d:double.Parse(var__main_pmang,cul))/(var__main_rad==""?0d:double.Parse(var__main_rad,cul)))*(double.Parse(scale,cul))*(var__main_pm==""?0d:double.Parse(var__main_pm,cul))).ToString(cul));
 				string endY=((135-Math.Cos((var__main_pmang==""?0d:double.Parse(var__main_pmang,cul))/(var__main_rad==""?0d:double.Parse(var__main_rad,cul)))*(double.Parse(scale,cul))*(var__main_pm==""?0d:double.Parse(var__main_pm,cul))).ToString(cul));
 				__main_frmmotion.drawImage(__main_frmmotion.graphics,Other.GetBitmapFromString(("grid.gif")),0,5,240,275) ;
-				__main_frmmotion.line(__main_frmmotion.graphics,(int)double.Parse("120",cul),(int)double.Parse("135",cul),(int)(Double.Parse(endX,cul)),(int)(Double.Parse(endY,cul)),System.Drawing.Color.FromArgb(unchecked((int)-23040)),false,false);
-				 __main_frmmotion.circle(__main_frmmotion.graphics,(int)double.Parse("120",cul),(int)double.Parse("135",cul),(int)double.Parse("2",cul),System.Drawing.Color.FromArgb(unchecked((int)-10496)),true);
-				 __main_frmmotion.drawString(__main_frmmotion.graphics,"Vt: "+(Math.Round((var__main_tvv==""?0d:double.Parse(var__main_tvv,cul)),2)).ToString(cul)+"km/s",(double)(8),(int)double.Parse("3",cul),(int)double.Parse("240",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
-				__main_frmmotion.drawString(__main_frmmotion.graphics,"Move: "+var__main_pmly+"AU",(double)(8),(int)double.Parse("150",cul),(int)double.Parse("240",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
-				__main_frmmotion.drawString(__main_frmmotion.graphics,"Proper motion: "+var__main_pm+'"'.ToString(cul)+"/y, angle: "+var__main_pmang+'°'.ToString(cul),(double)(8),(int)double.Parse("3",cul),(int)double.Parse("252",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
+				__main_frmmotion.line(__main_frmmotion.graphics,120,135,(int)(Double.Parse(endX,cul)),(int)(Double.Parse(endY,cul)),System.Drawing.Color.FromArgb(unchecked((int)-23040)),false,false);
+				 __main_frmmotion.circle(__main_frmmotion.graphics,120,135,2,System.Drawing.Color.FromArgb(unchecked((int)-10496)),true);
+				 __main_frmmotion.drawString(__main_frmmotion.graphics,"Vt: "+(Math.Round((var__main_tvv==""?0d:double.Parse(var__main_tvv,cul)),2)).ToString(cul)+"km/s",8,3,240,400,400,System.Drawing.Color.FromArgb(-1));
+				__main_frmmotion.drawString(__main_frmmotion.graphics,"Move: "+var__main_pmly+"AU",8,150,240,400,400,System.Drawing.Color.FromArgb(-1));
+				__main_frmmotion.drawString(__main_frmmotion.graphics,"Proper motion: "+var__main_pm+'"'.ToString(cul)+"/y, angle: "+var__main_pmang+'°'.ToString(cul),8,3,252,400,400,System.Drawing.Color.FromArgb(-1));
 				__main_labmotion.Text=("Motion of "+var__main_desig) ;
 				__main_frmmotion.show();
 				functionReturnValue="";
@@ -1488,9 +1488,9 @@ namespace Dbasic
 				__main_table1.dataTable.Clear();
 				__main_table1.dataTable.AcceptChanges();
 				__main_table1.LoadCSV(var__main_datafile,(","[0]),true,true);
-				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[0].MappingName].Width=(int)double.Parse("40",cul);
-				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[3].MappingName].Width=(int)double.Parse("0",cul);
-				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[13].MappingName].Width=(int)double.Parse("0",cul);
+				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[0].MappingName].Width=40;
+				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[3].MappingName].Width=0;
+				__main_table1.TableStyles[0].GridColumnStyles[__main_table1.TableStyles[0].GridColumnStyles[13].MappingName].Width=0;
 				__main_showrow();
 				functionReturnValue="";
 			} catch ( Exception e ) {
@@ -1503,8 +1503,8 @@ namespace Dbasic
 			string functionReturnValue="";
 			//B4pCode
 			try {
-				__main_table1.Top=(int)double.Parse("0",cul);
-				__main_table1.Height=(int)double.Parse("247",cul);
+				__main_table1.Top=0;
+				__main_table1.Height=247;
 				functionReturnValue="";
 			} catch ( Exception e ) {
 				ShowError(e, "__main_buttexpand_click");
@@ -1733,8 +1733,8 @@ namespace Dbasic
 				// show through.
 				__main_frmcloseup.line(__main_frmcloseup.graphics,0,0,240,270,System.Drawing.Color.FromArgb(-16777216),true,true);
 				__main_frmcloseup.drawImage(__main_frmcloseup.graphics,Other.GetBitmapFromString((imageFile)),0,20,240,240) ;
-				__main_frmcloseup.drawString(__main_frmcloseup.graphics,var__main_desig,(double)(9),(int)double.Parse("3",cul),(int)double.Parse("2",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
-				__main_frmcloseup.drawString(__main_frmcloseup.graphics,var__main_p_n,(double)(9),(int)double.Parse("3",cul),(int)double.Parse("243",cul),(int)double.Parse("400",cul),(int)double.Parse("400",cul),System.Drawing.Color.FromArgb(-1));
+				__main_frmcloseup.drawString(__main_frmcloseup.graphics,var__main_desig,9,3,2,400,400,System.Drawing.Color.FromArgb(-1));
+				__main_frmcloseup.drawString(__main_frmcloseup.graphics,var__main_p_n,9,3,243,400,400,System.Drawing.Color.FromArgb(-1));
 				__main_frmcloseup.show();
 				functionReturnValue="";
 			} catch ( Exception e ) {
