@@ -471,7 +471,7 @@ namespace Dbasic
 				}
 				else
 				{
-					((int)MessageBox.Show("RECONS database not found."," Kinuchu - Error",MessageBoxButtons.OK,MessageBoxIcon.Hand,MessageBoxDefaultButton.Button1)).ToString(cul) ;
+					MessageBox.Show("RECONS database not found."," Kinuchu - Error",MessageBoxButtons.OK,MessageBoxIcon.Hand,MessageBoxDefaultButton.Button1);
 				}
 				__main_lv1.FullRowSelect=true;
 				__main_lv1.AddColumn("Parameter",120,0,false);
@@ -1132,7 +1132,7 @@ namespace Dbasic
 					if (err__main_mnuupdaterecons_click==1) {
 						err__main_mnuupdaterecons_click=0;
 						__main_labupdate.Text=("Failed");
-						((int)MessageBox.Show("Connection error or device is offline."," Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1)).ToString(cul) ;
+						MessageBox.Show("Connection error or device is offline."," Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
 						__main_panupdate.Visible=false;
 						return "";
 					}
@@ -1675,11 +1675,11 @@ namespace Dbasic
 				// form shows the same star again.
 				var__main_cur_row=savedRow;
 				 __main_getdata();
-				((int)MessageBox.Show("Google Sky overlay saved for all stars."," Kinuchu",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1)).ToString(cul) ;
+				MessageBox.Show("Google Sky overlay saved for all stars."," Kinuchu",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
 				}
 				else
 				{
-					((int)MessageBox.Show("Google Sky KML file saved for "+var__main_desig+"."," Kinuchu",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1)).ToString(cul) ;
+					MessageBox.Show("Google Sky KML file saved for "+var__main_desig+"."," Kinuchu",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
 				}
 				__main_prgbar.Visible=false;
 				__main_prgbar.Width=0;
