@@ -390,7 +390,7 @@ namespace Dbasic
 				// Plots with the g value currently selected in the combo. Setting var__main_acc
 				// afterwards makes later combo changes redraw the chart instead of the time
 				// display.
-				__main_plotspeedcurve(__main_cmbg.Items[Int32.Parse(__main_cmbg.SelectedIndex.ToString(cul))].ToString()) ;
+				__main_plotspeedcurve(__main_cmbg.Items[__main_cmbg.SelectedIndex].ToString()) ;
 				var__main_acc="true";
 				functionReturnValue="";
 			} catch ( Exception e ) {
@@ -465,7 +465,7 @@ namespace Dbasic
 				__main_table1.TableStyles[0].HeaderForeColor=System.Drawing.Color.FromArgb(-1);
 				// A missing CSV only shows a message. The table stays empty, and later navigation
 				// works on an empty view.
-				if(File.Exists(System.IO.Path.Combine(b4pdir , var__main_datafile)).ToString(cul).ToLower(cul).CompareTo("true")==0)
+				if(File.Exists(System.IO.Path.Combine(b4pdir , var__main_datafile)))
 				{
 				__main_loadrecondatabase();
 				}
@@ -476,7 +476,7 @@ namespace Dbasic
 				__main_lv1.FullRowSelect=true;
 				__main_lv1.AddColumn("Parameter",120,0,false);
 				__main_lv1.AddColumn("Value",119,0,false);
-				__main_lv1.SetRowColor(System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(32,0,0)).ToArgb())),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(64,0,0)).ToArgb())));
+				__main_lv1.SetRowColor(System.Drawing.Color.FromArgb(32,0,0),System.Drawing.Color.FromArgb(64,0,0));
 				__main_lv1.FontColor=System.Drawing.Color.FromArgb(-1);
 				// The digit images must be loaded before the travel form is drawn, because
 				// __main_traveltime indexes these lists by digit.
@@ -500,7 +500,7 @@ namespace Dbasic
 			//B4pCode
 			try {
 				__main_labtravel.Text=(" Travel to "+var__main_desig) ;
-				if (Int32.Parse(__main_cmbg.SelectedIndex.ToString(cul))==1)
+				if (__main_cmbg.SelectedIndex==1)
 				{
 				var__main_acc="false";
 				__main_traveltime("1");
@@ -598,7 +598,7 @@ namespace Dbasic
 			string functionReturnValue="";
 			//B4pCode
 			try {
-				__main_traveltime(__main_cmbg.Items[Int32.Parse(__main_cmbg.SelectedIndex.ToString(cul))].ToString()) ;
+				__main_traveltime(__main_cmbg.Items[__main_cmbg.SelectedIndex].ToString()) ;
 				var__main_acc="false";
 				functionReturnValue="";
 			} catch ( Exception e ) {
@@ -1373,7 +1373,7 @@ namespace Dbasic
 				__main_frmtravel.drawString(__main_frmtravel.graphics,("Speed of light"),7,(int)((Double.Parse(left,cul))+145),(int)((Double.Parse(bottom,cul))-105),400,400,System.Drawing.Color.FromArgb(-1));
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-95),System.Drawing.Color.FromArgb(-1),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)(Double.Parse(bottom,cul)),(int)((Double.Parse(left,cul))+200),(int)(Double.Parse(bottom,cul)),System.Drawing.Color.FromArgb(-1),false,false);
-				__main_frmtravel.line(__main_frmtravel.graphics,(int)((Double.Parse(left,cul))+1),(int)((Double.Parse(bottom,cul))-1),(int)((Double.Parse(left,cul))+201),(int)((Double.Parse(bottom,cul))-90),System.Drawing.Color.FromArgb((int)((System.Drawing.Color.FromArgb(80,80,80)).ToArgb())),true,true);
+				__main_frmtravel.line(__main_frmtravel.graphics,(int)((Double.Parse(left,cul))+1),(int)((Double.Parse(bottom,cul))-1),(int)((Double.Parse(left,cul))+201),(int)((Double.Parse(bottom,cul))-90),System.Drawing.Color.FromArgb(80,80,80),true,true);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-91),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-91),System.Drawing.Color.FromArgb(-256),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-68),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-68),System.Drawing.Color.FromArgb(-10496),false,false);
 				__main_frmtravel.line(__main_frmtravel.graphics,(int)(Double.Parse(left,cul)),(int)((Double.Parse(bottom,cul))-45),(int)((Double.Parse(left,cul))+200),(int)((Double.Parse(bottom,cul))-45),System.Drawing.Color.FromArgb(-10496),false,false);
@@ -1713,15 +1713,15 @@ namespace Dbasic
 				string gifFile=("closeups\\"+var__main_desig+".gif");
 				string pngFile=("closeups\\"+var__main_desig+".png");
 				string imageFile="";
-				if (File.Exists(System.IO.Path.Combine(b4pdir , jpgFile)).ToString(cul).ToLower(cul).CompareTo("true")==0)
+				if (File.Exists(System.IO.Path.Combine(b4pdir , jpgFile)))
 				{
 				imageFile=(jpgFile);
 				}
-				if (File.Exists(System.IO.Path.Combine(b4pdir , gifFile)).ToString(cul).ToLower(cul).CompareTo("true")==0)
+				if (File.Exists(System.IO.Path.Combine(b4pdir , gifFile)))
 				{
 				imageFile=(gifFile);
 				}
-				if (File.Exists(System.IO.Path.Combine(b4pdir , pngFile)).ToString(cul).ToLower(cul).CompareTo("true")==0)
+				if (File.Exists(System.IO.Path.Combine(b4pdir , pngFile)))
 				{
 				imageFile=(pngFile);
 				}
