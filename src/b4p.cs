@@ -344,7 +344,7 @@ namespace Dbasic
 				var__main_de=(string)(__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[5].MappingName,(int)(var__main_cur_row==""?0d:double.Parse(var__main_cur_row,cul)),true)) ;
 				// The Dec text uses 'd' after the degrees. Swapping it for '°' is one character
 				// for one, so the fixed offsets in __main_sexagesimal2decimal still line up.
-				var__main_de=var__main_de.Replace("d",'°'.ToString(cul));
+				var__main_de=var__main_de.Replace("d","°");
 				var__main_pm=(string)(__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[6].MappingName,(int)(var__main_cur_row==""?0d:double.Parse(var__main_cur_row,cul)),true)) ;
 				var__main_pmang=(string)(__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[7].MappingName,(int)(var__main_cur_row==""?0d:double.Parse(var__main_cur_row,cul)),true)) ;
 				var__main_par=(string)(__main_table1.GetCell(__main_table1.TableStyles[0].GridColumnStyles[8].MappingName,(int)(var__main_cur_row==""?0d:double.Parse(var__main_cur_row,cul)),true)) ;
@@ -631,8 +631,8 @@ namespace Dbasic
 				__main_txtname.Text=var__main_p_n ;
 				__main_txtra.Text=var__main_ra ;
 				__main_txtde.Text=var__main_de ;
-				__main_txtpm.Text=var__main_pm+'"'.ToString(cul) ;
-				__main_txtang.Text=var__main_pmang+'°'.ToString(cul) ;
+				__main_txtpm.Text=var__main_pm+'"' ;
+				__main_txtang.Text=var__main_pmang+'°' ;
 				__main_txtdist.Text=var__main_dly+"ly" ;
 				__main_txtma.Text=var__main_ma ;
 				__main_txtmv.Text=var__main_mv ;
@@ -1004,16 +1004,16 @@ namespace Dbasic
 				((string[])var__main_data)[1]=(var__main_de);
 				__main_lv1.AddRow((string[])var__main_data) ;
 				((string[])var__main_data)[0]=("Proper motion");
-				((string[])var__main_data)[1]=(var__main_pm+'"'.ToString(cul));
+				((string[])var__main_data)[1]=(var__main_pm+'"');
 				__main_lv1.AddRow((string[])var__main_data) ;
 				((string[])var__main_data)[0]=("Transverse velocity");
 				((string[])var__main_data)[1]=(Math.Round((var__main_tvv==""?0d:double.Parse(var__main_tvv,cul)),2)).ToString(cul)+" km/s";
 				__main_lv1.AddRow((string[])var__main_data) ;
 				((string[])var__main_data)[0]=("Position Angle");
-				((string[])var__main_data)[1]=(var__main_pmang+'°'.ToString(cul));
+				((string[])var__main_data)[1]=(var__main_pmang+'°');
 				__main_lv1.AddRow((string[])var__main_data) ;
 				((string[])var__main_data)[0]=("Parallaxe");
-				((string[])var__main_data)[1]=(var__main_par+'"'.ToString(cul));
+				((string[])var__main_data)[1]=(var__main_par+'"');
 				__main_lv1.AddRow((string[])var__main_data) ;
 				((string[])var__main_data)[0]=("Distance");
 				((string[])var__main_data)[1]=(var__main_dly+" light-years");
@@ -1447,7 +1447,7 @@ namespace Dbasic
 				 __main_frmmotion.circle(__main_frmmotion.graphics,120,135,2,System.Drawing.Color.FromArgb(unchecked((int)-10496)),true);
 				 __main_frmmotion.drawString(__main_frmmotion.graphics,"Vt: "+(Math.Round((var__main_tvv==""?0d:double.Parse(var__main_tvv,cul)),2)).ToString(cul)+"km/s",8,3,240,400,400,System.Drawing.Color.FromArgb(-1));
 				__main_frmmotion.drawString(__main_frmmotion.graphics,"Move: "+var__main_pmly+"AU",8,150,240,400,400,System.Drawing.Color.FromArgb(-1));
-				__main_frmmotion.drawString(__main_frmmotion.graphics,"Proper motion: "+var__main_pm+'"'.ToString(cul)+"/y, angle: "+var__main_pmang+'°'.ToString(cul),8,3,252,400,400,System.Drawing.Color.FromArgb(-1));
+				__main_frmmotion.drawString(__main_frmmotion.graphics,"Proper motion: "+var__main_pm+'"'+"/y, angle: "+var__main_pmang+'°',8,3,252,400,400,System.Drawing.Color.FromArgb(-1));
 				__main_labmotion.Text=("Motion of "+var__main_desig) ;
 				__main_frmmotion.show();
 				functionReturnValue="";
