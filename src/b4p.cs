@@ -725,9 +725,8 @@ namespace Dbasic
 			string functionReturnValue="";
 			//B4pCode
 			try {
-				// 7 is the numeric value of DialogResult.No. Answering No sets cancelClose and
-				// keeps the main form open.
-				if ((((int)MessageBox.Show("Sure to close Kinuchu?"," Confirmation",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)).ToString(cul)).CompareTo("7")==0)
+				// Answering No sets cancelClose and keeps the main form open.
+				if (MessageBox.Show("Sure to close Kinuchu?"," Confirmation",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)==DialogResult.No)
 				{
 				__main_frmmain.cancelClose=true;
 				}
