@@ -899,9 +899,9 @@ namespace Dbasic
 				// speed.
 				var__main_b_time=(1/(double.Parse(acceleration,cul))*(double.Parse(rapidity,cul))*(double.Parse(sign,cul))*2).ToString(cul) ;
 				// Peak speed as a fraction of c: a·t / sqrt(1 + (a·t)²). This always stays below
-				// 1. The next line scales it to km/s.
+				// 1. The next line multiplies it by var__main_cc to give km/s.
 				var__main_s_time=((double.Parse(acceleration,cul))*(double.Parse(var__main_e_time,cul))/Math.Sqrt(1+(double.Parse(acceleration,cul))*(double.Parse(var__main_e_time,cul))*((double.Parse(acceleration,cul))*(double.Parse(var__main_e_time,cul))))).ToString(cul) ;
-				var__main_s_time=(299792.458*(double.Parse(var__main_s_time,cul))).ToString(cul) ;
+				var__main_s_time=((var__main_cc==""?0d:double.Parse(var__main_cc,cul))*(double.Parse(var__main_s_time,cul))).ToString(cul) ;
 				// The midpoint time is doubled only after the speed has been computed from it,
 				// because the speed needs the half-trip value.
 				var__main_e_time=((double.Parse(var__main_e_time,cul))*2).ToString(cul) ;
