@@ -1165,8 +1165,8 @@ namespace Dbasic
 				// b4pdir + "\\recons.csv" is already rooted, so Path.Combine returns it as is. The
 				// file is overwritten (append false) in UTF-8.
 				htStreams.Add("_main_c1",new CStreamWriter(Path.Combine(b4pdir,b4pdir+"\\recons.csv"),(false),System.Text.Encoding.UTF8)) ;
-				CStreamWriter line=((CStreamWriter)htStreams["_main_c1"]);
-				line.WriteLine(downloaded) ;
+				CStreamWriter writer=((CStreamWriter)htStreams["_main_c1"]);
+				writer.WriteLine(downloaded) ;
 				if (htStreams.Contains("_main_c1")!=false)
 				{
 				((IStream)htStreams["_main_c1"]).Close();
