@@ -276,7 +276,7 @@ namespace Dbasic
 		public void CloseProgram(){
 			quitFlag=true;
 			shownForm=null;
-			if (CEnhancedObject.htShemotAzamim!=null) CEnhancedObject.htShemotAzamim.Clear();
+			if (CEnhancedObject.htObjectNames!=null) CEnhancedObject.htObjectNames.Clear();
 			foreach(DictionaryEntry entry in htStreams){
 				((IStream)entry.Value).Close();
 			}
@@ -404,24 +404,24 @@ namespace Dbasic
 			//B4pCode
 			try {
 				// Each runtime object is removed and then re-added under a fixed name, so
-				// htControls never throws on a duplicate key. htShemotAzamim maps the object back
+				// htControls never throws on a duplicate key. htObjectNames maps the object back
 				// to that name.
 				htControls.Remove("__main_reg");
 				__main_reg=new Registry.Registry() ;
 				htControls.Add("__main_reg",__main_reg);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_reg)==false){CEnhancedObject.htShemotAzamim.Add(__main_reg,"__main_reg");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_reg)==false){CEnhancedObject.htObjectNames.Add(__main_reg,"__main_reg");}
 				__main_reg.RootKey(Registry.Registry.rtCurrentUser) ;
 				htControls.Remove("__main_input");
 				__main_input=new ControlsExDevice.InputBox() ;
 				htControls.Add("__main_input",__main_input);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_input)==false){CEnhancedObject.htShemotAzamim.Add(__main_input,"__main_input");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_input)==false){CEnhancedObject.htObjectNames.Add(__main_input,"__main_input");}
 				// Runs after __main_reg and __main_input exist, because the registration check
 				// reads the registry.
 				__main_registration();
 				htControls.Remove("__main_hard");
 				__main_hard=new System.Hardware() ;
 				htControls.Add("__main_hard",__main_hard);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_hard)==false){CEnhancedObject.htShemotAzamim.Add(__main_hard,"__main_hard");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_hard)==false){CEnhancedObject.htObjectNames.Add(__main_hard,"__main_hard");}
 				__main_hard.GCCollect();
 				// cPPC is set to "false" in the constructor, so the desktop branch below is the
 				// one taken here. The device branch adds the tray icon and uses the device browser
@@ -431,7 +431,7 @@ namespace Dbasic
 				htControls.Remove("__main_ni");
 				__main_ni=new NotifyIconNS.NotifyIcon() ;
 				htControls.Add("__main_ni",__main_ni);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_ni)==false){CEnhancedObject.htShemotAzamim.Add(__main_ni,"__main_ni");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_ni)==false){CEnhancedObject.htObjectNames.Add(__main_ni,"__main_ni");}
 				__main_ni.Click+=new EventHandler(CEnhancedObject.MetapelEruim) ;
 				__main_ni.Add();
 				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,8,__main_table1.Font.Style) ;
@@ -440,7 +440,7 @@ namespace Dbasic
 				// 244×270 instead.
 				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),-3,20,240,217) ;
 				htControls.Add("__main_lv1",__main_lv1);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_lv1)==false){CEnhancedObject.htShemotAzamim.Add(__main_lv1,"__main_lv1");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_lv1)==false){CEnhancedObject.htObjectNames.Add(__main_lv1,"__main_lv1");}
 				var__main_browser=("\\windows\\iexplore.exe");
 				}
 				else
@@ -453,7 +453,7 @@ namespace Dbasic
 				htControls.Remove("__main_lv1");
 				__main_lv1=new ListView.Listview ((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","frmDetails"),-4,20,244,270) ;
 				htControls.Add("__main_lv1",__main_lv1);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_lv1)==false){CEnhancedObject.htShemotAzamim.Add(__main_lv1,"__main_lv1");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_lv1)==false){CEnhancedObject.htObjectNames.Add(__main_lv1,"__main_lv1");}
 				var__main_browser=("c:\\program files\\internet explorer\\iexplore.exe");
 				}
 				// The main form must be visible before the database loads, because loading moves
@@ -806,7 +806,7 @@ namespace Dbasic
 				htControls.Remove("__main_bin");
 				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_bin)==false){CEnhancedObject.htObjectNames.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=9;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
 				__main_ilorange.Add(Other.GetBitmapFromString(__main_bin.RetrieveImage()));
 				}
@@ -820,7 +820,7 @@ namespace Dbasic
 				htControls.Remove("__main_bin");
 				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_bin)==false){CEnhancedObject.htObjectNames.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=10;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
 				__main_ilgreen.Add(Other.GetBitmapFromString(__main_bin.RetrieveImage()));
 				}
@@ -834,7 +834,7 @@ namespace Dbasic
 				htControls.Remove("__main_bin");
 				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_bin)==false){CEnhancedObject.htObjectNames.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=9;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
 				__main_ilblue.Add(Other.GetBitmapFromString(__main_bin.RetrieveImage()));
 				}
@@ -848,7 +848,7 @@ namespace Dbasic
 				htControls.Remove("__main_bin");
 				__main_bin=new BinaryFile.BinaryFile((System.IO.Stream)(htStreams["_main_p1"]),true);
 				htControls.Add("__main_bin",__main_bin);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_bin)==false){CEnhancedObject.htShemotAzamim.Add(__main_bin,"__main_bin");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_bin)==false){CEnhancedObject.htObjectNames.Add(__main_bin,"__main_bin");}
 				for(var__main_i="0";double.Parse(var__main_i,cul)<=9;var__main_i=(double.Parse(var__main_i,cul)+1).ToString(cul)){
 				__main_ilpurple.Add(Other.GetBitmapFromString(__main_bin.RetrieveImage()));
 				}
@@ -1146,11 +1146,11 @@ namespace Dbasic
 				htControls.Remove("__main_response");
 				__main_response=new HTTP.WebResponse() ;
 				htControls.Add("__main_response",__main_response);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_response)==false){CEnhancedObject.htShemotAzamim.Add(__main_response,"__main_response");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_response)==false){CEnhancedObject.htObjectNames.Add(__main_response,"__main_response");}
 				htControls.Remove("__main_request");
 				__main_request=new HTTP.WebRequest("http://www.torvetro.com/objects/recons.csv") ;
 				htControls.Add("__main_request",__main_request);
-				if(CEnhancedObject.htShemotAzamim.Contains(__main_request)==false){CEnhancedObject.htShemotAzamim.Add(__main_request,"__main_request");}
+				if(CEnhancedObject.htObjectNames.Contains(__main_request)==false){CEnhancedObject.htObjectNames.Add(__main_request,"__main_request");}
 				__main_response.Value=__main_request.GetResponse() ;
 				downloaded=__main_response.GetString() ;
 				__main_response.Close();

@@ -20,7 +20,7 @@ namespace Dbasic.EnhancedControls
 		/// <summary>
 		/// Object to name, for the objects that are not enhanced controls.
 		/// </summary>
-		public Hashtable htShemotAzamim=new Hashtable();
+		public Hashtable htObjectNames=new Hashtable();
 		public CEnhancedObject(b4p b) {
 			this.b=b;
 		}
@@ -63,7 +63,7 @@ namespace Dbasic.EnhancedControls
 		/// The handler given to outside objects: runs the click sub of the sender's name.
 		/// </summary>
 		public void MetapelEruim(object sender,EventArgs e){
-			string name=(string)htShemotAzamim[sender];
+			string name=(string)htObjectNames[sender];
 			if (name!=null) RaiseEvent(name,"click");
 		}
 	}
