@@ -432,7 +432,7 @@ namespace Dbasic
 				__main_ni=new NotifyIconNS.NotifyIcon() ;
 				htControls.Add("__main_ni",__main_ni);
 				if(CEnhancedObject.htObjectNames.Contains(__main_ni)==false){CEnhancedObject.htObjectNames.Add(__main_ni,"__main_ni");}
-				__main_ni.Click+=new EventHandler(CEnhancedObject.MetapelEruim) ;
+				__main_ni.Click+=new EventHandler(CEnhancedObject.HandleClick) ;
 				__main_ni.Add();
 				 __main_table1.Font=new System.Drawing.Font (__main_table1.Font.Name,8,__main_table1.Font.Style) ;
 				htControls.Remove("__main_lv1");

@@ -62,7 +62,7 @@ namespace Dbasic.EnhancedControls
 		/// <summary>
 		/// The handler given to outside objects: runs the click sub of the sender's name.
 		/// </summary>
-		public void MetapelEruim(object sender,EventArgs e){
+		public void HandleClick(object sender,EventArgs e){
 			string name=(string)htObjectNames[sender];
 			if (name!=null) RaiseEvent(name,"click");
 		}
